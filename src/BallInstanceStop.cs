@@ -1,0 +1,35 @@
+using UnityEngine;
+
+public class BallInstanceStop : MonoBehaviour {
+	private ParticleSystem ps;
+	public GameObject ball ;
+	private int i;
+	private bool ballStop;
+	
+	void Awake()
+	{
+		if(PlayerPrefs.GetInt("Sounds")==1)
+		{
+			audio.Play();
+		}
+	}
+	void Start () {
+		ps = GetComponent<ParticleSystem>();
+
+	}
+	void Update()
+	{
+		// The ball spawns once, on the 26th Update, so the delay depends on frame rate.
+		i++;
+		if(i>25 && ballStop==false)
+		{
+			Instantiate(ball, transform.position, Quaternion.identity);
+			ballStop = true;
+		}
+
+		if (ps && !ps.IsAlive())
+		{
+			Destroy(gameObject);
+		}
+	}
+}

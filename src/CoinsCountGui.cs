@@ -1,0 +1,26 @@
+using UnityEngine;
+using UnityEngine.UI;
+public class CoinsCountGui : MonoBehaviour {
+	
+	
+	int assist;
+	// Use this for initialization
+	void Start () {
+	
+	GetComponent<Text>().text = PlayerPrefs.GetInt("Coins")+" $";
+	assist  = PlayerPrefs.GetInt("Coins");
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+		// The text counts down 50 per frame while it is above the stored coins. A rise in coins
+		// leaves the text as it is.
+		if ( assist>PlayerPrefs.GetInt("Coins") )
+		{
+			assist-=50;
+			GetComponent<Text>().text = assist+" $";
+		}
+	
+	}
+}

@@ -1,0 +1,39 @@
+using UnityEngine;
+
+public class Play : MonoBehaviour {
+
+	public GameObject delayObject;
+	public MenuDelayScript controller;
+
+	private int assist;
+
+
+
+	public void OnClickPlay()
+		
+	{
+
+		// Counts every Play press. MenuDelayScript shows the rate prompt at counts 5, 15, 25, 40
+		// and 55.
+		assist = PlayerPrefs.GetInt("RateCounter");
+
+		assist++;
+
+		PlayerPrefs.SetInt("RateCounter",assist);
+
+
+		delayObject.SetActive(true);
+
+
+		controller.keyString = "play";
+	}
+
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}
