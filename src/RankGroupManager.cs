@@ -2,8 +2,8 @@ using UnityEngine;
 using System.Collections.Generic; //for accessing List<>
 
 /// <summary>
-/// Hides this object when CurrentLevel is 12, 24, 36, 48 or 56 and AvailableLevel is more than one
-/// above it. For example, CurrentLevel 12 with AvailableLevel 14 hides it.
+/// Hides this object when CurrentLevel is 12, 24, 36, 48, 56 or 64 and AvailableLevel is more than
+/// one above it. For example, CurrentLevel 12 with AvailableLevel 14 hides it.
 /// </summary>
 public class RankGroupManager : MonoBehaviour {
 
@@ -53,8 +53,7 @@ public class RankGroupManager : MonoBehaviour {
 		
 		if (PlayerPrefs.GetInt("CurrentLevel")==64 )
 		{
-			// At 64, any AvailableLevel above 64 hides it.
-			if (PlayerPrefs.GetInt("AvailableLevel")>64)
+			if (PlayerPrefs.GetInt("AvailableLevel")>65)
 			{
 				gameObject.SetActive(false);
 			}

@@ -1,0 +1,5 @@
+/// <summary>
+/// The same shake, on the main camera.
+/// </summary>
+public class cameraShake2 : cameraShake {
+}
