@@ -44,7 +44,10 @@ public class ChallengeTests
 		Session.Frames(2);
 		Assert.Equal("MainMenu", Scenes.Names[Application.loadedLevel]);
 		Assert.False(Session.Showing("Delay"));
-		Assert.Equal(1, PlayerPrefs.GetInt("ChallengeHighScore"));
+		Session.Press("CanvasMain/Play");
+		Session.Press("CanvasPlay/Challenge");
+		Session.Frames(1);
+		Assert.Equal("1", Session.Find("CanvasChallenge/HighScore").GetComponent<UnityEngine.UI.Text>().text);
 	}
 
 	[Fact]

@@ -29,10 +29,11 @@ public class LevelTests
 
 		// Out of the play box a ball dies, and pays as if shot.
 		Session.Do("move Red Ball(Clone) 0 300 100");
-		Session.Frames(2);
+		Session.Frames(3);
 		Assert.False(ball);
 		Assert.Equal(1, mg.targetsDestroyed);
 		Assert.Equal(100, mg.coinsEarned);
+		Assert.Equal(100, PlayerPrefs.GetInt("Coins"));
 	}
 
 	[Fact]
@@ -249,6 +250,19 @@ public class LevelTests
 		Session.Spawn("PurpleBall", Scenes.Eye);
 		Assert.Equal(75, mg.health);
 		Assert.Equal(2, mg.targetsHitMe);
+		Assert.Equal(100, Vibration.lastMilliseconds);
+	}
+
+	[Fact]
+	public void TheTutorialTurnsToItsSecondPage()
+	{
+		Session.Level(1);
+		Session.Do("click Canvas/Tutorial");
+
+		Assert.False(Session.Showing("Canvas/Tutorial/Image1"));
+		Assert.True(Session.Showing("Canvas/Tutorial/Image2"));
+		Assert.False(Session.Showing("Canvas/Tutorial/Button1"));
+		Assert.True(Session.Showing("Canvas/Tutorial/Button2"));
 	}
 
 	[Fact]
