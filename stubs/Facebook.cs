@@ -6,7 +6,7 @@ using System.Text.Json;
 
 namespace Facebook
 {
-	public enum HttpMethod { GET, POST, DELETE }
+	public enum HttpMethod { GET, POST }
 }
 
 namespace Facebook.Unity
@@ -20,7 +20,6 @@ public delegate void FacebookDelegate(FBResult result);
 public class FBResult
 {
 	public string Text;
-	public string Error;
 }
 
 public static class FB
@@ -49,8 +48,9 @@ public static class FB
 	public static void API(string query, Facebook.HttpMethod method, FacebookDelegate callback = null, Dictionary<string, string> formData = null)
 	{
 		var result = new FBResult();
+		string error = null;
 		if (!IsLoggedIn)
-			result.Error = "not logged in";
+			error = "not logged in";
 		else if (method == Facebook.HttpMethod.POST && query == "/me/scores")
 		{
 			score = int.Parse(formData["score"]);
@@ -64,9 +64,9 @@ public static class FB
 			result.Text = JsonSerializer.Serialize(new Dictionary<string, object> { ["data"] = data });
 		}
 		else
-			result.Error = "unsupported call " + method + " " + query;
-		if (result.Error != null)
-			result.Text = JsonSerializer.Serialize(new Dictionary<string, object> { ["error"] = new Dictionary<string, string> { ["message"] = result.Error } });
+			error = "unsupported call " + method + " " + query;
+		if (error != null)
+			result.Text = JsonSerializer.Serialize(new Dictionary<string, object> { ["error"] = new Dictionary<string, string> { ["message"] = error } });
 		if (callback != null)
 			callback(result);
 	}

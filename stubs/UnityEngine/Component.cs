@@ -37,11 +37,6 @@ namespace UnityEngine
 			return owner.GetComponent<T>();
 		}
 
-		public T GetComponentInChildren<T>()
-		{
-			return owner.GetComponentInChildren<T>();
-		}
-
 		internal override void Remove()
 		{
 			base.Remove();

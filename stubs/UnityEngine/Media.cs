@@ -10,11 +10,9 @@ namespace UnityEngine
 	{
 		public AudioClip clip;
 		public float volume = 1;
-		public bool isPlaying;
 
 		public void Play()
 		{
-			isPlaying = true;
 		}
 	}
 
