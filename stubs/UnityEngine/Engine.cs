@@ -172,12 +172,7 @@ namespace UnityEngine
 
 		static void Triggers()
 		{
-			var colliders = new List<Collider>();
-			foreach (GameObject go in Objects())
-				if (go.activeInHierarchy)
-					foreach (Component c in go.components)
-						if (c is Collider col && !col.destroyed)
-							colliders.Add(col);
+			List<Collider> colliders = Physics.Colliders();
 			colliders.Sort((a, b) => a.id.CompareTo(b.id));
 			var now = new HashSet<(Collider, Collider)>();
 			for (int i = 0; i < colliders.Count; i++)

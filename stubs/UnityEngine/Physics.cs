@@ -29,7 +29,8 @@ namespace UnityEngine
 
 	public static class Physics
 	{
-		static List<Collider> Colliders()
+		/// <summary>The colliders on active objects of the scene.</summary>
+		internal static List<Collider> Colliders()
 		{
 			var list = new List<Collider>();
 			foreach (GameObject go in Engine.Objects())
