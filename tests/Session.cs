@@ -56,12 +56,11 @@ static class Session
 	}
 
 	/// <summary>The menu after its first frame: the Initializer's defaults are stored.</summary>
-	public static MenuDelayScript Menu(System.Action setup = null)
+	public static void Menu(System.Action setup = null)
 	{
 		Start("MainMenu");
 		setup?.Invoke();
 		Frames(1);
-		return Find("Delay").GetComponent<MenuDelayScript>();
 	}
 
 	/// <summary>
