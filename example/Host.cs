@@ -80,8 +80,11 @@ public static class Host
 		case "pref":
 			Pref(words);
 			break;
+		case "login":
+			FB.LogIn(rest);
+			break;
 		default:
-			output.WriteLine("unknown command " + words[0] + ": frames, touch, release, mouse, click, show, move, pref");
+			output.WriteLine("unknown command " + words[0] + ": frames, touch, release, mouse, click, show, move, pref, login");
 			break;
 		}
 	}

@@ -1,6 +1,6 @@
 // Stand-in for the Facebook SDK for Unity, a sign-in service that is not rebuilt here. Nobody is
-// logged in until a test calls FB.LogIn. FB.API serves the Graph calls the game makes for that one
-// player, answering through the callback during the call.
+// logged in until the host's login command or a test calls FB.LogIn. FB.API serves the Graph calls
+// the game makes for that one player, answering through the callback during the call.
 using System.Collections.Generic;
 using System.Text.Json;
 
