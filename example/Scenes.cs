@@ -276,13 +276,17 @@ public static class Scenes
 		resume.fire1 = look.fire;
 		resume.fire2 = look.fire2;
 		Make("Next", win).AddComponent<NextLevel>().canvasNextLevel = nextLoading;
-		var rankUp = Make("RankUp", win);
-		rankUp.AddComponent<RankGroupManager>();
-		rankUp.AddComponent<Animator>();
-		rankUp.AddComponent<RankUpAnimationManager>();
-		rankUp.AddComponent<Text>();
-		Ranks(rankUp.AddComponent<RankSpriteManager>());
-		Make("Icon", rankUp).AddComponent<Image>();
+		// The rank changes on the first clear of these levels only: their Win canvas shows it.
+		if (new[] { 12, 24, 36, 48, 56, 64 }.Contains(number))
+		{
+			var rankUp = Make("RankUp", win);
+			rankUp.AddComponent<RankGroupManager>();
+			rankUp.AddComponent<Animator>();
+			rankUp.AddComponent<RankUpAnimationManager>();
+			rankUp.AddComponent<Text>();
+			Ranks(rankUp.AddComponent<RankSpriteManager>());
+			Make("Icon", rankUp).AddComponent<Image>();
+		}
 		foreach (GameObject screen in new[] { pause, win, lose })
 		{
 			Make("Restart", screen).AddComponent<Restart>().canvasRestart = restarting;

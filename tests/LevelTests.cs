@@ -91,16 +91,17 @@ public class LevelTests
 	[Theory]
 	[InlineData(64, 64, true)]
 	[InlineData(12, 14, false)]
-	public void TheRankUpComesOnlyWithTheFirstClearOfABandsLastLevel(int level, int available, bool first)
+	[InlineData(1, 1, false)]
+	public void TheRankUpComesOnlyWithTheFirstClearOfABandsLastLevel(int level, int available, bool rankUp)
 	{
 		Session.Level(level, () => PlayerPrefs.SetInt("AvailableLevel", available));
 		Session.Frames(35 * 30);
 		Session.Nuke();
 
 		Assert.True(Session.Showing("Win"));
-		Assert.Equal(first, Session.Showing("Win/RankUp"));
-		Assert.Equal(first ? 2 : 1, PlayerPrefs.GetInt("Rank"));
-		Assert.Equal(first ? level + 1 : available, PlayerPrefs.GetInt("AvailableLevel"));
+		Assert.Equal(rankUp, Session.Find("Win/RankUp")?.activeInHierarchy == true);
+		Assert.Equal(rankUp ? 2 : 1, PlayerPrefs.GetInt("Rank"));
+		Assert.Equal(System.Math.Max(available, level + 1), PlayerPrefs.GetInt("AvailableLevel"));
 	}
 
 	[Fact]
