@@ -202,6 +202,8 @@ public static class Scenes
 		shooting.shaker = look.shaker = pistol.AddComponent<cameraShake>();
 		shooting.shellPoint = look.shellPoint = Make("ShellPoint", pistol).transform;
 		shooting.shootingPoint = Make("ShootingPoint", pistol).transform;
+		// Turned so its Y axis, along which BulletSpeeder moves a bullet, points where the pistol aims.
+		shooting.shootingPoint.localRotation = Quaternion.Euler(90, 0, 0);
 		shooting.fire = look.fire = Make("Fire", pistol, false);
 		var pistol2 = look.machinePistol2 = Make("Pistol2", camera, false, "MePistol2");
 		pistol2.transform.localPosition = new Vector3(-1, -1, 2);

@@ -210,7 +210,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void HoldingTheMouseFiresABulletAndAShellEachCooldown()
+	public void HoldingTheMouseFiresABulletAndAShellEachCooldownAlongTheLineOfFire()
 	{
 		Session.Level(1);
 		Session.Do("mouse down");
@@ -218,10 +218,28 @@ public class LevelTests
 		Session.Do("mouse up");
 		Assert.Equal(4, Session.Count("Bullet(Clone)"));
 		Assert.Equal(4, Session.Count("Shell(Clone)"));
+		AssertTheBulletFliesAlongThePistol();
 
 		Session.Frames(100);
 		Assert.Equal(0, Session.Count("Bullet(Clone)"));
 		Assert.False(Session.Showing("Main Camera/Pistol/Fire"));
+
+		// Turned by a drag first, the pistol sends its bullets the new way.
+		Session.Do("touch 200 240 moved 30 0");
+		Session.Frames(10);
+		Session.Do("release", "mouse down");
+		Session.Frames(3);
+		Session.Do("mouse up");
+		AssertTheBulletFliesAlongThePistol();
+	}
+
+	static void AssertTheBulletFliesAlongThePistol()
+	{
+		Transform bullet = Session.Find("Bullet(Clone)").transform;
+		Vector3 from = bullet.position;
+		Session.Frames(1);
+		Vector3 forward = Session.Find("Main Camera/Pistol").transform.forward;
+		Assert.True(Vector3.Distance((bullet.position - from).normalized, forward) < 0.01f, bullet.position + " from " + from);
 	}
 
 	[Fact]
