@@ -8,6 +8,7 @@ public class BarrelBehavior : MonoBehaviour {
 	public Collider[] colliders;
 	
 	public GameObject explosion;
+	bool exploded;
 	
 	// Use this for initialization
 	void Start () {
@@ -50,6 +51,12 @@ public class BarrelBehavior : MonoBehaviour {
 	
 	public void Explode()
 	{
+		// A ball's trigger and the barrel's own may both call this in one step: it blows up once.
+		if(exploded)
+		{
+			return;
+		}
+		exploded = true;
 	 Instantiate(explosion, transform.position, Quaternion.identity);
 	
 		// Deals a flat 50 within radius 100, enough for red (10), blue (25) and black (35) balls.

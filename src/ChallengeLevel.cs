@@ -98,14 +98,16 @@ public class ChallengeLevel : MonoBehaviour
 	}
 
 	int goldenIdea;
+	int marker;
 	
 	/// <summary>
-	/// Tries random markers again and again until one has no ball of any of the seven tags within
-	/// 50 units.
+	/// Starts at a random marker and tries the next ones in turn until one has no ball of any of
+	/// the seven tags within 50 units. When every marker has one, nothing spawns this time.
 	/// </summary>
-	void PositionChooserInstantiator(){
+	void PositionChooserInstantiator(int tries = 0){
 		goldenIdea = 0;
-		position = positionMarkers[Random.Range(0, positionMarkers.Length)];
+		marker = tries == 0 ? Random.Range(0, positionMarkers.Length) : (marker + 1) % positionMarkers.Length;
+		position = positionMarkers[marker];
 		colliders = Physics.OverlapSphere(position.position, 50);
 		foreach(Collider col in colliders){
 			if(col.gameObject.CompareTag("RedBall") || col.gameObject.CompareTag("OrangeBall") || col.gameObject.CompareTag("BrownBall") || col.gameObject.CompareTag("PurpleBall") || col.gameObject.CompareTag("BlueBall") || col.gameObject.CompareTag("GreyBall") || col.gameObject.CompareTag("BlackBall")){
@@ -115,8 +117,8 @@ public class ChallengeLevel : MonoBehaviour
 		}
 		if(goldenIdea == 0){
 			Instantiate(chosenBall, position.position, Quaternion.identity);		
-		}else{
-			PositionChooserInstantiator();		
+		}else if(tries + 1 < positionMarkers.Length){
+			PositionChooserInstantiator(tries + 1);		
 		}
 	}
 }

@@ -14,11 +14,11 @@ public class CoinsCountGui : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	
-		// The text counts down 50 per frame while it is above the stored coins. A rise in coins
-		// leaves the text as it is.
+		// The text counts down 50 per frame while it is above the stored coins, stopping at them.
+		// A rise in coins leaves the text as it is.
 		if ( assist>PlayerPrefs.GetInt("Coins") )
 		{
-			assist-=50;
+			assist = System.Math.Max(assist-50, PlayerPrefs.GetInt("Coins"));
 			GetComponent<Text>().text = assist+" $";
 		}
 	

@@ -10,6 +10,7 @@ public class InitialScoreSetQuery : MonoBehaviour{
 	
 	
 	bool beenSet;
+	bool answered;
 	public GameObject delayObject;
 	public MenuDelayScript controller;
 	int scorequeried;
@@ -19,11 +20,11 @@ public class InitialScoreSetQuery : MonoBehaviour{
 	{
 		if(FB.IsLoggedIn && beenSet == false ) {
 			// FB.API answers asynchronously. The comparison below reads scorequeried from an
-			// earlier reply, or 0 before any arrives, which is why Update repeats this until
+			// earlier reply and waits for the first one, which is why Update repeats this until
 			// beenSet.
 			QueryScores();
 			if(((PlayerPrefs.GetInt("ChallengeHighScore")*13).ToString()+"RPG") == PlayerPrefs.GetString("ScreenRatioSerializer")){
-				if(scorequeried < PlayerPrefs.GetInt("ChallengeHighScore")){
+				if(answered && scorequeried < PlayerPrefs.GetInt("ChallengeHighScore")){
 					SetScore(PlayerPrefs.GetInt("ChallengeHighScore"));
 					beenSet = true;
 				}else if(scorequeried > PlayerPrefs.GetInt("ChallengeHighScore")){
@@ -58,7 +59,7 @@ public class InitialScoreSetQuery : MonoBehaviour{
 		if(FB.IsLoggedIn && beenSet == false ) {
 			QueryScores();
 			if(((PlayerPrefs.GetInt("ChallengeHighScore")*13).ToString()+"RPG") == PlayerPrefs.GetString("ScreenRatioSerializer")){
-				if(scorequeried < PlayerPrefs.GetInt("ChallengeHighScore")){
+				if(answered && scorequeried < PlayerPrefs.GetInt("ChallengeHighScore")){
 					SetScore(PlayerPrefs.GetInt("ChallengeHighScore"));
 					beenSet = true;
 				}else if(scorequeried > PlayerPrefs.GetInt("ChallengeHighScore")){
@@ -106,6 +107,7 @@ public class InitialScoreSetQuery : MonoBehaviour{
 	
 	void ScoresCallBack(FBResult result) {
 		scoresList = Util.DeserializeScores(result.Text);
+		answered = true;
 		
 		
 		foreach(object obj in scoresList){

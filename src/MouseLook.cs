@@ -184,6 +184,7 @@ public class MouseLook : MonoBehaviour  {
 				else if(t.position.x > 3*Screen.width/4 && t.position.y > Screen.height/2 && !guiMG.pause){
 					if(t.fingerId == Id){
 						fire.SetActive(false);
+						fire2.SetActive(false);
 					}
 
 					if(t.phase == TouchPhase.Began){

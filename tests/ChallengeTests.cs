@@ -55,10 +55,12 @@ public class ChallengeTests
 	{
 		Session.Level(73);
 		var challenge = Session.Find("Level").GetComponent<ChallengeLevel>();
-		for (int i = 0; i < 19; i++)
+		for (int i = 0; i < 20; i++)
 			Object.Instantiate(challenge.RedBall, challenge.positionMarkers[i].position, Quaternion.identity);
-		Session.Frames(40);
+		// The spawn due at 5 s finds every marker taken and brings nothing.
+		Session.Frames(6 * 30);
 		Assert.Null(NewestSpawn());
+		Object.Destroy(NewestBall());
 		while (NewestSpawn() == null)
 			Session.Frames(1);
 
