@@ -334,7 +334,7 @@ public static class Scenes
 		missile.AddComponent<NeclearBombBehavior>();
 		missile.AddComponent<Collider>().radius = 1000;
 
-		// The level's spawner: Level1 and the challenge have their own names; LevelN's file may spell it levelN.
+		// The level's spawner: Level1 and the challenge have their own names; level 10's class is spelled level10.
 		Type type = number == 1 ? typeof(LevelEnemyInstantiator) : number == 73 ? typeof(ChallengeLevel)
 			: typeof(guiGameManager).Assembly.GetTypes().First(t => t.Name.Equals("Level" + number, StringComparison.OrdinalIgnoreCase));
 		Component spawner = level.AddComponent(type);
