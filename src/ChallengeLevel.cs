@@ -8,7 +8,7 @@ public class ChallengeLevel : MonoBehaviour
 {
 	public GameObject RedBall, OrangeBall, BrownBall, PurpleBall, BlueBall, GreyBall, BlackBall;
 
-	int matrixChosenElement;
+	int ballKind;
 
 	GameObject chosenBall;
 
@@ -23,7 +23,7 @@ public class ChallengeLevel : MonoBehaviour
 	float maxTime;
 	float minTime;
 	
-	float timeStamp = 5;
+	float spawnTimer = 5;
 
 	Collider[] colliders;
 	
@@ -39,12 +39,12 @@ public class ChallengeLevel : MonoBehaviour
 	{
 		// The timer freezes while paused or lost. Spawning happens when it reaches 0.
 		if(guiMG.pause == false && guiMG.lose == false){
-			timeStamp -= Time.deltaTime;
+			spawnTimer -= Time.deltaTime;
 		}
 		
-		if(timeStamp <= 0){
+		if(spawnTimer <= 0){
 			
-			GenerateEngine();
+			GenerateBall();
 		}
 
 		// maxTime changes only in a frame where the count equals a threshold exactly. minTime
@@ -70,23 +70,23 @@ public class ChallengeLevel : MonoBehaviour
 
 	}
 
-	void GenerateEngine(){
+	void GenerateBall(){
 		// An index from 0 to 6 picks one of the seven kinds with equal odds.
-		matrixChosenElement = ballRandomizer[Random.Range(0, ballRandomizer.Length)];
+		ballKind = ballRandomizer[Random.Range(0, ballRandomizer.Length)];
 		
-		if(matrixChosenElement == 1){
+		if(ballKind == 1){
 			chosenBall = RedBall;
-		}else if(matrixChosenElement == 2){
+		}else if(ballKind == 2){
 			chosenBall = OrangeBall;
-		}else if(matrixChosenElement == 3){
+		}else if(ballKind == 3){
 			chosenBall = BrownBall;
-		}else if(matrixChosenElement == 4){
+		}else if(ballKind == 4){
 			chosenBall = PurpleBall;
-		}else if(matrixChosenElement == 5){
+		}else if(ballKind == 5){
 			chosenBall = BlueBall;
-		}else if(matrixChosenElement == 6){
+		}else if(ballKind == 6){
 			chosenBall = GreyBall;
-		}else if(matrixChosenElement == 7){
+		}else if(ballKind == 7){
 			chosenBall = BlackBall;
 		}
 		
@@ -94,10 +94,10 @@ public class ChallengeLevel : MonoBehaviour
 		
 		// The arguments are passed max first, yet the result still lies between the two, e.g.
 		// between 1 and 5 seconds at the start.
-		timeStamp = Random.Range(maxTime, minTime);
+		spawnTimer = Random.Range(maxTime, minTime);
 	}
 
-	int goldenIdea;
+	int ballsNearby;
 	int marker;
 	
 	/// <summary>
@@ -105,17 +105,17 @@ public class ChallengeLevel : MonoBehaviour
 	/// the seven tags within 50 units. When every marker has one, nothing spawns this time.
 	/// </summary>
 	void PositionChooserInstantiator(int tries = 0){
-		goldenIdea = 0;
+		ballsNearby = 0;
 		marker = tries == 0 ? Random.Range(0, positionMarkers.Length) : (marker + 1) % positionMarkers.Length;
 		position = positionMarkers[marker];
 		colliders = Physics.OverlapSphere(position.position, 50);
 		foreach(Collider col in colliders){
 			if(col.gameObject.CompareTag("RedBall") || col.gameObject.CompareTag("OrangeBall") || col.gameObject.CompareTag("BrownBall") || col.gameObject.CompareTag("PurpleBall") || col.gameObject.CompareTag("BlueBall") || col.gameObject.CompareTag("GreyBall") || col.gameObject.CompareTag("BlackBall")){
-				goldenIdea += 1;	
+				ballsNearby += 1;	
 			}
 
 		}
-		if(goldenIdea == 0){
+		if(ballsNearby == 0){
 			Instantiate(chosenBall, position.position, Quaternion.identity);		
 		}else if(tries + 1 < positionMarkers.Length){
 			PositionChooserInstantiator(tries + 1);		
