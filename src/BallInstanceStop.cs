@@ -3,7 +3,7 @@ using UnityEngine;
 public class BallInstanceStop : MonoBehaviour {
 	private ParticleSystem ps;
 	public GameObject ball ;
-	private int i;
+	private int updates;
 	private bool ballStop;
 	
 	void Awake()
@@ -20,8 +20,8 @@ public class BallInstanceStop : MonoBehaviour {
 	void Update()
 	{
 		// The ball spawns once, on the 26th Update, so the delay depends on frame rate.
-		i++;
-		if(i>25 && ballStop==false)
+		updates++;
+		if(updates>25 && ballStop==false)
 		{
 			Instantiate(ball, transform.position, Quaternion.identity);
 			ballStop = true;

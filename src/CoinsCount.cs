@@ -3,13 +3,13 @@ using UnityEngine.UI;
 public class CoinsCount : MonoBehaviour {
 	
 	public int Coins;
-	int assist;
+	int shownCoins;
 	
 	Text comp;
 	// Use this for initialization
 	void Start () {
 		comp = GetComponent<Text>();
-		assist = PlayerPrefs.GetInt("Coins");
+		shownCoins = PlayerPrefs.GetInt("Coins");
 		Coins = PlayerPrefs.GetInt("Coins");
 		comp.text = Coins+" $";
 
@@ -20,16 +20,16 @@ public class CoinsCount : MonoBehaviour {
 		
 		PlayerPrefs.SetInt("Coins",Coins);
 	
-			comp.text = assist+" $";
+			comp.text = shownCoins+" $";
 		// The shown value moves one coin per frame toward Coins, so going from 100 to 103 takes
 		// three frames.
-		if ( Coins>assist )
+		if ( Coins>shownCoins )
 		{
-			assist+=1;
+			shownCoins+=1;
 		}
-		else if ( Coins<assist )
+		else if ( Coins<shownCoins )
 		{
-			assist-=1;
+			shownCoins-=1;
 		}
 	}
 }

@@ -3,12 +3,12 @@ using UnityEngine.UI;
 public class CoinsCountGui : MonoBehaviour {
 	
 	
-	int assist;
+	int shownCoins;
 	// Use this for initialization
 	void Start () {
 	
 	GetComponent<Text>().text = PlayerPrefs.GetInt("Coins")+" $";
-	assist  = PlayerPrefs.GetInt("Coins");
+	shownCoins  = PlayerPrefs.GetInt("Coins");
 	}
 	
 	// Update is called once per frame
@@ -16,10 +16,10 @@ public class CoinsCountGui : MonoBehaviour {
 	
 		// The text counts down 50 per frame while it is above the stored coins, stopping at them.
 		// A rise in coins leaves the text as it is.
-		if ( assist>PlayerPrefs.GetInt("Coins") )
+		if ( shownCoins>PlayerPrefs.GetInt("Coins") )
 		{
-			assist = System.Math.Max(assist-50, PlayerPrefs.GetInt("Coins"));
-			GetComponent<Text>().text = assist+" $";
+			shownCoins = System.Math.Max(shownCoins-50, PlayerPrefs.GetInt("Coins"));
+			GetComponent<Text>().text = shownCoins+" $";
 		}
 	
 	}

@@ -5,7 +5,7 @@ public class Play : MonoBehaviour {
 	public GameObject delayObject;
 	public MenuDelayScript controller;
 
-	private int assist;
+	private int rateCounter;
 
 
 
@@ -15,11 +15,11 @@ public class Play : MonoBehaviour {
 
 		// Counts every Play press. MenuDelayScript shows the rate prompt at counts 5, 15, 25, 40
 		// and 55.
-		assist = PlayerPrefs.GetInt("RateCounter");
+		rateCounter = PlayerPrefs.GetInt("RateCounter");
 
-		assist++;
+		rateCounter++;
 
-		PlayerPrefs.SetInt("RateCounter",assist);
+		PlayerPrefs.SetInt("RateCounter",rateCounter);
 
 
 		delayObject.SetActive(true);
