@@ -117,7 +117,4 @@ public class InitialScoreSetQuery : MonoBehaviour{
 			scorequeried = int.Parse(entry["score"].ToString());
 		}
 	}
-	
-
-	static FacebookDelegate t;
 }

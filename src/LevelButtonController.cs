@@ -36,11 +36,7 @@ public class LevelButtonController : MonoBehaviour {
 			
 			PlayerPrefs.SetString("LevelStarsString",level+"Stars");
 			
-			int levelIndex;
-			
-			levelIndex = int.Parse(gameObject.GetComponentInChildren<Text>().text);
-			
-			PlayerPrefs.SetInt("CurrentLevel",levelIndex);
+			PlayerPrefs.SetInt("CurrentLevel",int.Parse(gameObject.GetComponentInChildren<Text>().text));
 		
 		
 		load.levelName = level;

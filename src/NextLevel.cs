@@ -44,12 +44,8 @@ public class NextLevel : MonoBehaviour {
 			
 		PlayerPrefs.SetInt("CurrentLevel",next);
 		
-		string level;
-		
-		 level = "Level" + next.ToString();
-		
 		PlayerPrefs.SetString("LevelStarsString","Level" +next.ToString()+"Stars");
 		
-		Application.LoadLevel(level);
+		Application.LoadLevel("Level" + next.ToString());
 	}
 }

@@ -14,8 +14,8 @@ public class SplashScreen : UnityEngine.MonoBehaviour
     void Start()
     {
         var texture = gameObject.GetComponent<UnityEngine.GUITexture>();
-        float textureAspect = (float) texture.texture.width / (float) texture.texture.height;
-        float screenAspect = (float) UnityEngine.Screen.width / (float) UnityEngine.Screen.height; 
+        float textureAspect = (float) texture.texture.width / texture.texture.height;
+        float screenAspect = (float) UnityEngine.Screen.width / UnityEngine.Screen.height; 
 
         var scale = UnityEngine.Vector3.one;
         if (UnityEngine.Screen.width >= UnityEngine.Screen.height)
